@@ -27,6 +27,7 @@ namespace mock_up
             this.turnOffALLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.сertificateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewHelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dataSheetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
             this.controlMatrix = new System.Windows.Forms.Button();
@@ -124,7 +125,8 @@ namespace mock_up
             // сertificateToolStripMenuItem
             // 
             this.сertificateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.viewHelpToolStripMenuItem});
+            this.viewHelpToolStripMenuItem,
+            this.dataSheetToolStripMenuItem});
             this.сertificateToolStripMenuItem.Name = "сertificateToolStripMenuItem";
             this.сertificateToolStripMenuItem.Size = new System.Drawing.Size(59, 27);
             this.сertificateToolStripMenuItem.Text = "Help";
@@ -135,6 +137,13 @@ namespace mock_up
             this.viewHelpToolStripMenuItem.Size = new System.Drawing.Size(224, 28);
             this.viewHelpToolStripMenuItem.Text = "Довідка";
             this.viewHelpToolStripMenuItem.Click += new System.EventHandler(this.viewHelpToolStripMenuItem_Click);
+            // 
+            // dataSheetToolStripMenuItem
+            // 
+            this.dataSheetToolStripMenuItem.Name = "dataSheetToolStripMenuItem";
+            this.dataSheetToolStripMenuItem.Size = new System.Drawing.Size(224, 28);
+            this.dataSheetToolStripMenuItem.Text = "Про програму";
+            this.dataSheetToolStripMenuItem.Click += new System.EventHandler(this.dataSheetToolStripMenuItem_Click);
             // 
             // serialPort1
             // 
@@ -259,6 +268,7 @@ namespace mock_up
         private System.Windows.Forms.ToolStripMenuItem selectCOMPortToolStripMenuItem;
         private System.IO.Ports.SerialPort serialPort1;
         private System.Windows.Forms.ToolStripMenuItem viewHelpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dataSheetToolStripMenuItem;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem змінитиToolStripMenuItem;

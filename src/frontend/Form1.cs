@@ -108,13 +108,13 @@ namespace mock_up
             turnOnAll.Text = additional_param[0, 0] + " вимкн.";
             turnOnAll.Size = new System.Drawing.Size(140, 35);
             turnOnAll.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mouse_left);
-            turnOnAll.Name = 289.ToString();
+            turnOnAll.Name = 290.ToString();
 
             controlMatrix.BackColor = Color.FromArgb(Convert.ToInt32(additional_param[1, 1]), Convert.ToInt32(additional_param[1, 2]), Convert.ToInt32(additional_param[1, 3]));
             controlMatrix.Text = additional_param[1, 0] + " вимкн.";
             controlMatrix.Size = new System.Drawing.Size(700, 35);
             controlMatrix.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mouse_left);
-            controlMatrix.Name = 290.ToString();
+            controlMatrix.Name = 291.ToString();
 
 
 
@@ -262,7 +262,7 @@ namespace mock_up
                 {
                     if (240 - i <= Convert.ToInt32(item_five.Tag))
                     {
-                        file_to_write.WriteLine("Number=" + (240 - i).ToString() + " Text=" + element_param[240 - i, 0] + " OffR=" + element_param[239 - i, 1]
+                        file_to_write.WriteLine("Number=" + (240 - i).ToString() + " Text=" + element_param[239 - i, 0] + " OffR=" + element_param[239 - i, 1]
                                                 + " OffG=" + element_param[239 - i, 2] + " OffB=" + element_param[239 - i, 3]
                                                 + " OnR=" + element_param[239 - i, 4] + " OnG=" + element_param[239 - i, 5]
                                                 + " OnB=" + element_param[239 - i, 6] + " State=" + 0.ToString()
@@ -508,7 +508,7 @@ namespace mock_up
                     controlMatrix.BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(additional_param[1, 4]), Convert.ToInt32(additional_param[1, 5]), Convert.ToInt32(additional_param[1, 6]));
                     Send_Data_Column(240, 48, 1);
                     download_saved_data();
-                    for (int i = 41; i <= 240; i++)
+                    for (int i = 48; i <= 240; i++)
                     {
                         bt[i].BackColor = Color.FromArgb(Convert.ToInt32(element_param[i - 1, 4]), Convert.ToInt32(element_param[i - 1, 5]), Convert.ToInt32(element_param[i - 1, 6]));
                         bt[i].Text = element_param[i - 1, 0] + " Увімкн.";
@@ -591,7 +591,6 @@ namespace mock_up
                     serialPort1.Open(); // открываем порт
                     all_Send_Data_Same(0);
                     turn_OFF_ALL();
-                    allow = 0;
                     connectToolStripMenuItem.Text = "Відключитися від " + selectedPort;
                     MessageBox.Show("Підключено до " + serialPort1.PortName);
                 }

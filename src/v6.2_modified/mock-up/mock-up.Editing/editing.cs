@@ -11,7 +11,7 @@ namespace mock_up
         public string path = "parameters.txt";
 
         public int tag_element;
-        public int tag_element_rev;
+        public int tag_element_rev = 291; //рядок для перегляду, у файл не записується
         public int name_element;
 
         public Button item_five_edditing;
@@ -74,7 +74,7 @@ namespace mock_up
                     row_data.WriteLine("Number=" + (240 - i) + " Text=" + element_param[i, 0] + " OffR=" + element_param[i, 1] + " OffG=" + element_param[i, 2] + " OffB=" + element_param[i, 3] + " OnR=" + element_param[i, 4] + " OnG=" + element_param[i, 5] + " OnB=" + element_param[i, 6]
                         + " State=" + element_param[i, 7] + " Name=" + (i + 1));
                 }
-                for (int i = 240; i <= 249; i++)
+                for (int i = 240; i <= 248; i++)
                 {
                     if (i == name_element)
                     {
