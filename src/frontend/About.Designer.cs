@@ -56,7 +56,7 @@ namespace mock_up
             // Close_btn
             // 
             this.Close_btn.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.Close_btn.Location = new System.Drawing.Point(200, 110);
+            this.Close_btn.Location = new System.Drawing.Point(230, 110);
             this.Close_btn.Name = "Close_btn";
             this.Close_btn.Size = new System.Drawing.Size(139, 40);
             this.Close_btn.TabIndex = 2;
@@ -68,7 +68,7 @@ namespace mock_up
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(540, 170);
+            this.ClientSize = new System.Drawing.Size(600, 170);
             this.Controls.Add(this.Close_btn);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
