@@ -25,8 +25,10 @@ namespace mock_up
 
             string[] row_data = File.ReadAllLines(path);
             string line = row_data[240 - numb_adding];
-            row_data[240 - numb_adding] = line.Substring(0, line.IndexOf("Text=") + 5) + btn_text.Text
-                + line.Substring(line.IndexOf(" OffR="), line.IndexOf("State=") + 6 - line.IndexOf(" OffR=")) + "1" + line.Substring(line.IndexOf("State=") + 7);
+            int text = line.IndexOf("Text=") + 5;
+            int colours = line.IndexOf(" OffR=");
+            int state = line.IndexOf("State=") + 6;
+            row_data[240 - numb_adding] = line.Substring(0, text) + btn_text.Text + line.Substring(colours, state - colours) + "1" + line.Substring(state + 1);
             File.WriteAllLines(path, row_data);
 
             Form1.SelfRef.adding_bt = numb_adding;
