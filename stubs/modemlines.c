@@ -3,9 +3,9 @@
    - the modem lines (DTR, RTS, CTS, ...): Mono's SerialPort.Open asks for them and fails on a pseudo-terminal
      with "Inappropriate ioctl for device"; this answers just TIOCMGET, TIOCMSET, TIOCMBIS and TIOCMBIC with
      success, and only where the real call fails with ENOTTY; every other ioctl goes through as it is;
-   - the output queue: on Windows SerialPort.Write returns once the bytes are sent, so DiscardOutBuffer right
-     after it finds nothing; on a pseudo-terminal tcflush(TCOFLUSH) drops the frame before the controller has
-     read it, so here it leaves the queue as it is.
+   - the output queue: a COM port at 9600 baud has sent a 32-byte frame within 34 ms, and DiscardOutBuffer
+     drops only what is not sent yet; a pseudo-terminal keeps all that the controller has not read, so here
+     tcflush(TCOFLUSH) drops the queue only within 34 ms of the last write to that terminal.
    Build: gcc -shared -fPIC -o stubs/modemlines.so stubs/modemlines.c -ldl */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -13,6 +13,10 @@
 #include <stdarg.h>
 #include <sys/ioctl.h>
 #include <termios.h>
+#include <time.h>
+#include <unistd.h>
+
+static struct timespec written[1024]; /* the time of the last write to each descriptor */
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -37,11 +41,25 @@ int ioctl(int fd, unsigned long request, ...)
     return result;
 }
 
+ssize_t write(int fd, const void *buffer, size_t count)
+{
+    static ssize_t (*real_write)(int, const void *, size_t);
+
+    if (!real_write)
+        real_write = (ssize_t (*)(int, const void *, size_t))dlsym(RTLD_NEXT, "write");
+    if (fd >= 0 && fd < 1024)
+        clock_gettime(CLOCK_MONOTONIC, &written[fd]);
+    return real_write(fd, buffer, count);
+}
+
 int tcflush(int fd, int queue_selector)
 {
     static int (*real_tcflush)(int, int);
+    struct timespec now;
 
-    if (queue_selector == TCOFLUSH)
+    clock_gettime(CLOCK_MONOTONIC, &now);
+    if (queue_selector == TCOFLUSH && fd >= 0 && fd < 1024
+        && (now.tv_sec - written[fd].tv_sec) * 1000 + (now.tv_nsec - written[fd].tv_nsec) / 1000000 >= 34)
         return 0;
     if (!real_tcflush)
         real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");

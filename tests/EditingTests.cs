@@ -9,6 +9,11 @@ namespace mock_up
 {
     public class EditingTests : Mockup
     {
+        // Saved states other than 1 (Ряд 5, Ряд 40, Матриця керування) stay as they are when a line is edited.
+        public EditingTests() : base(line => Regex.IsMatch(line, "Name=(254|289|291)$") ? line.Replace("State=1", "State=0") : line)
+        {
+        }
+
         Button Key(string name, int index) => index == 0 ? Get<Button>(form, name) : Get<Button[]>(form, name)[index];
 
         editing Edit(Button key)

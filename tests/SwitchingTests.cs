@@ -112,7 +112,7 @@ namespace mock_up
         {
             Connect();
             Button matrix = Get<Button>(form, "controlMatrix");
-            Switch(matrix, Range(48, 240));
+            Switch(matrix, Range(41, 240));
             Assert.Equal("Матриця керування вимкн.", matrix.Text);
             Assert.Equal("КПП 41 вимкн.", form.bt[41].Text);
         }
@@ -122,6 +122,8 @@ namespace mock_up
         {
             Connect();
             Answer(form.bt[17].PerformClick);
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal(0, form.allow); // the answer waits for the window's thread
             Assert.Equal(new[] { 17 }, Frame());
             Until(() => form.allow == 1);
             byte[] broken = (byte[])form.data.Clone();

@@ -506,9 +506,9 @@ namespace mock_up
                     but_text = additional_param[1, 0] + " Увімкн.";
                     controlMatrix.Text = but_text;
                     controlMatrix.BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(additional_param[1, 4]), Convert.ToInt32(additional_param[1, 5]), Convert.ToInt32(additional_param[1, 6]));
-                    Send_Data_Column(240, 48, 1);
+                    Send_Data_Column(240, 41, 1);
                     download_saved_data();
-                    for (int i = 48; i <= 240; i++)
+                    for (int i = 41; i <= 240; i++)
                     {
                         bt[i].BackColor = Color.FromArgb(Convert.ToInt32(element_param[i - 1, 4]), Convert.ToInt32(element_param[i - 1, 5]), Convert.ToInt32(element_param[i - 1, 6]));
                         bt[i].Text = element_param[i - 1, 0] + " Увімкн.";
@@ -530,8 +530,8 @@ namespace mock_up
                     but_text = additional_param[1, 0] + " вимкн.";
                     controlMatrix.Text = but_text;
                     controlMatrix.BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(additional_param[1, 1]), Convert.ToInt32(additional_param[1, 2]), Convert.ToInt32(additional_param[1, 3]));
-                    Send_Data_Column(240, 48, 0);
-                    for (int i = 48; i <= 240; i++)   
+                    Send_Data_Column(240, 41, 0);
+                    for (int i = 41; i <= 240; i++)   
                     {
                         bt[i].BackColor = Color.FromArgb(Convert.ToInt32(element_param[i - 1, 1]), Convert.ToInt32(element_param[i - 1, 2]), Convert.ToInt32(element_param[i - 1, 3]));
                         bt[i].Text = element_param[i - 1, 0] + " вимкн.";
@@ -683,31 +683,34 @@ namespace mock_up
             {
                 int help_1 = serialPort1.ReadByte();
                 int help_2 = serialPort1.ReadByte();
-                if (help_1 == mock_up_addr && help_2 == 0x4F)
+                BeginInvoke((MethodInvoker)delegate //таймери та кадр змінюються лише в потоці вікна
                 {
-                    timer1.Stop();
-                    timer1.Enabled = false;
-                    timer2.Stop();
-                    timer3.Stop();
-                    timer2.Enabled = false;
-                    timer3.Enabled = false;
-                    allow = 1; //0x4F - от контроллера подтверждение информации
+                    if (help_1 == mock_up_addr && help_2 == 0x4F)
+                    {
+                        timer1.Stop();
+                        timer1.Enabled = false;
+                        timer2.Stop();
+                        timer3.Stop();
+                        timer2.Enabled = false;
+                        timer3.Enabled = false;
+                        allow = 1; //0x4F - от контроллера подтверждение информации
                                 
-                }
-                else if (help_1 == mock_up_addr && help_2 == 0x52)
-                {
-                    timer1.Stop();
-                    timer1.Enabled = false;
-                    timer2.Stop();
-                    timer3.Stop();
-                    timer2.Enabled = false;
-                    timer3.Enabled = false;
-                    allow = 0; //0x52 - от контроллера просьба повторить пересылку
-                    serialPort1.Write(data, 0, 32);
-                }
+                    }
+                    else if (help_1 == mock_up_addr && help_2 == 0x52)
+                    {
+                        timer1.Stop();
+                        timer1.Enabled = false;
+                        timer2.Stop();
+                        timer3.Stop();
+                        timer2.Enabled = false;
+                        timer3.Enabled = false;
+                        allow = 0; //0x52 - от контроллера просьба повторить пересылку
+                        serialPort1.DiscardOutBuffer();
+                        serialPort1.Write(data, 0, 32);
+                    }
+                });
             }
             
-            serialPort1.DiscardOutBuffer();
             serialPort1.DiscardInBuffer();
         }
         private void debugInOffToolStripMenuItem_Click(object sender, EventArgs e)
@@ -839,10 +842,10 @@ namespace mock_up
                 }
                 Control_Sum();
 
+                serialPort1.DiscardOutBuffer();
                 serialPort1.Write(data, 0, 32);
                 allow = 0;
                 start_timer1();
-                serialPort1.DiscardOutBuffer();
                 if (Show_Out == 1)
                 {
                     data_check = Convert.ToByte(data[0]).ToString() + " | ";
@@ -1164,8 +1167,8 @@ namespace mock_up
             timer1.Enabled = false;
             if (serialPort1.IsOpen)
             {
-                serialPort1.Write(data, 0, 32);
                 serialPort1.DiscardOutBuffer();
+                serialPort1.Write(data, 0, 32);
                 serialPort1.DiscardInBuffer();
             }
             timer2.Interval = 2000;
@@ -1187,7 +1190,6 @@ namespace mock_up
             if (serialPort1.IsOpen)
             {
                 serialPort1.Write(data, 0, 32);
-                serialPort1.DiscardOutBuffer();
                 serialPort1.DiscardInBuffer();
             }
             timer2.Interval = 1000;

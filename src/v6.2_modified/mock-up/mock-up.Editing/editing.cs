@@ -90,7 +90,7 @@ namespace mock_up
                 for (int i = 249; i <= 288; i++)
                 {
                     row_data.WriteLine("Number=" + (41 - (289 - i)) + " Text=" + element_param[i, 0] + " OffR=" + element_param[i, 1] + " OffG=" + element_param[i, 2] + " OffB=" + element_param[i, 3] + " OnR=" + element_param[i, 4] + " OnG=" + element_param[i, 5] + " OnB=" + element_param[i, 6]
-                        + " State=1 Name=" + (i + 1));
+                        + " State=" + element_param[i, 7] + " Name=" + (i + 1));
                 }
                 for (int i = 289; i <= 290; i++)
                 {
@@ -115,7 +115,7 @@ namespace mock_up
                     if (i == name_element)
                     {
                         row_data.WriteLine("Number=" + Example.Tag + " Text=" + btn_text.Text + " OffR=" + OffR.Text + " OffG=" + OffG.Text + " OffB=" + OffB.Text + " OnR=" + OnR.Text + " OnG=" + OnG.Text + " OnB=" + OnB.Text
-                            + " State=1 Name=" + (i + 1));
+                            + " State=" + element_param[i, 7] + " Name=" + (i + 1));
                     }
                     else
                     {
@@ -144,14 +144,14 @@ namespace mock_up
                 for (int i = 249; i <= 288; i++)
                 {
                     row_data.WriteLine("Number=" + (41 - (289 - i)) + " Text=" + element_param[i, 0] + " OffR=" + element_param[i, 1] + " OffG=" + element_param[i, 2] + " OffB=" + element_param[i, 3] + " OnR=" + element_param[i, 4] + " OnG=" + element_param[i, 5] + " OnB=" + element_param[i, 6]
-                        + " State=1 Name=" + (i + 1));
+                        + " State=" + element_param[i, 7] + " Name=" + (i + 1));
                 }
                 for (int i = 289; i <= 290; i++)
                 {
                     if (i == name_element)
                     {
                         row_data.WriteLine("Number=" + Example.Tag + " Text=" + btn_text.Text + " OffR=" + OffR.Text + " OffG=" + OffG.Text + " OffB=" + OffB.Text + " OnR=" + OnR.Text + " OnG=" + OnG.Text + " OnB=" + OnB.Text
-                            + " State=1 Name=" + (i + 1));
+                            + " State=" + element_param[i, 7] + " Name=" + (i + 1));
                     }
                     else
                     {
@@ -202,27 +202,27 @@ namespace mock_up
             {
                 btn_text.Text = "example";
             }
-            else if (OffR.Text == "")
+            if (OffR.Text == "")
             {
                 OffR.Text = "0";
             }
-            else if (OffG.Text == "")
+            if (OffG.Text == "")
             {
                 OffG.Text = "0";
             }
-            else if (OffB.Text == "")
+            if (OffB.Text == "")
             {
                 OffB.Text = "0";
             }
-            else if (OnR.Text == "")
+            if (OnR.Text == "")
             {
                 OnR.Text = "0";
             }
-            else if (OnG.Text == "")
+            if (OnG.Text == "")
             {
                 OnG.Text = "0";
             }
-            else if (OnB.Text == "")
+            if (OnB.Text == "")
             {
                 OnB.Text = "0";
             }
