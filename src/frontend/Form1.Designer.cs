@@ -25,7 +25,7 @@ namespace mock_up
             this.connectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.turnOnALLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.turnOffALLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.сertificateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewHelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataSheetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
@@ -53,7 +53,7 @@ namespace mock_up
             this.menuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.settingsToolStripMenuItem,
             this.quickAccessToolStripMenuItem,
-            this.сertificateToolStripMenuItem});
+            this.helpToolStripMenuItem});
             this.menuStrip2.Location = new System.Drawing.Point(0, 0);
             this.menuStrip2.Name = "menuStrip2";
             this.menuStrip2.Size = new System.Drawing.Size(1482, 31);
@@ -122,14 +122,14 @@ namespace mock_up
             this.turnOffALLToolStripMenuItem.Text = "Вимкнути все";
             this.turnOffALLToolStripMenuItem.Click += new System.EventHandler(this.turnOffALLToolStripMenuItem_Click);
             // 
-            // сertificateToolStripMenuItem
+            // helpToolStripMenuItem
             // 
-            this.сertificateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.viewHelpToolStripMenuItem,
             this.dataSheetToolStripMenuItem});
-            this.сertificateToolStripMenuItem.Name = "сertificateToolStripMenuItem";
-            this.сertificateToolStripMenuItem.Size = new System.Drawing.Size(59, 27);
-            this.сertificateToolStripMenuItem.Text = "Help";
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            this.helpToolStripMenuItem.Size = new System.Drawing.Size(59, 27);
+            this.helpToolStripMenuItem.Text = "Help";
             // 
             // viewHelpToolStripMenuItem
             // 
@@ -260,7 +260,7 @@ namespace mock_up
 
         private System.Windows.Forms.MenuStrip menuStrip2;
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem сertificateToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem quickAccessToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem connectToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem turnOnALLToolStripMenuItem;

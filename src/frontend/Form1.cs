@@ -99,7 +99,7 @@ namespace mock_up
             {
                 //Прописываем обработчик на открытие поля селекта
                 ToolStripItem item = selectCOMPortToolStripMenuItem.DropDownItems.Add(ports[i]);
-                item.Click += new EventHandler(сomPortMenuItem_Click);
+                item.Click += new EventHandler(comPortMenuItem_Click);
             }
 
             download_saved_data();
@@ -556,7 +556,7 @@ namespace mock_up
 
 
 
-        private void сomPortMenuItem_Click(object sender, EventArgs e)
+        private void comPortMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             this.selectedPort = item.Text;
@@ -649,7 +649,7 @@ namespace mock_up
 
                 //Прописываем обработчик на открытие поля селекта
                 ToolStripItem item = selectCOMPortToolStripMenuItem.DropDownItems.Add(ports[i]);
-                item.Click += new EventHandler(сomPortMenuItem_Click);
+                item.Click += new EventHandler(comPortMenuItem_Click);
             }
         }
 
