@@ -1229,7 +1229,7 @@ namespace mock_up
 
         private void Form1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 0x70)
+            if (e.KeyCode == Keys.F1)
             {
                 Help.ShowHelp(this, "Mock_up Control Help.chm");
             }

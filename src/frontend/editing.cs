@@ -333,7 +333,7 @@ namespace mock_up
 
         private void editing_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 Apply_Click(Apply, null);
             }
