@@ -199,7 +199,7 @@ namespace mock_up
             if (e.Button == MouseButtons.Right)
             {
                 item_five = (Button)sender;
-                num_all = Convert.ToInt32((sender as Button).Tag);
+                num_all = Convert.ToInt32(item_five.Tag);
                 if (Convert.ToInt32(item_five.Name) == 227 + count_with_saste_zero)
                 {
                     item_five.ContextMenuStrip = contextMenuStrip2;
@@ -341,7 +341,7 @@ namespace mock_up
             download_saved_data();
             item_four = (Button)sender;
             
-            num_row = Convert.ToInt32((sender as Button).Tag);
+            num_row = Convert.ToInt32(item_four.Tag);
             num1_row = Convert.ToString(num_row);
             if (serialPort1.IsOpen && allow == 1)
             {
@@ -378,7 +378,7 @@ namespace mock_up
             {
 
                 item_tree = (Button)sender;
-                num_column = Convert.ToInt32((sender as Button).Tag); //заполнение переменной номером кнопки для передачи в switch
+                num_column = Convert.ToInt32(item_tree.Tag); //заполнение переменной номером кнопки для передачи в switch
                 num1_column = Convert.ToString(num_column);
                 if ((column_param[num_column - 1, 0] + " вимкн.").Equals(item_tree.Text))
                 {
@@ -436,7 +436,7 @@ namespace mock_up
         {
             download_saved_data();
             item_two = (Button)sender;
-            num = Convert.ToInt32((sender as Button).Tag); //заполнение переменной номером кнопки для передачи в switch
+            num = Convert.ToInt32(item_two.Tag); //заполнение переменной номером кнопки для передачи в switch
             num1 = Convert.ToString(num);
             if (serialPort1.IsOpen && allow == 1)
             {
@@ -848,10 +848,10 @@ namespace mock_up
                 start_timer1();
                 if (Show_Out == 1)
                 {
-                    data_check = Convert.ToByte(data[0]).ToString() + " | ";
+                    data_check = data[0].ToString() + " | ";
                     for (byte i = 1; i <= 31; i++)
                     {
-                        data_check = data_check + Convert.ToByte(data[i]).ToString() + " | ";
+                        data_check = data_check + data[i].ToString() + " | ";
                     }
                     MessageBox.Show("В ком порт отправляются байты без | и пробелов " + data_check);
                 }
@@ -885,10 +885,10 @@ namespace mock_up
                 allow = 0;
                 start_timer1();
                 if (Show_Out == 1) { 
-                    data_check = Convert.ToByte(data[0]).ToString() + " | ";
+                    data_check = data[0].ToString() + " | ";
                     for (byte i = 1; i <= 31; i++)
                     {
-                        data_check = data_check + Convert.ToByte(data[i]).ToString() + " | ";
+                        data_check = data_check + data[i].ToString() + " | ";
                     }
                     MessageBox.Show("В ком порт отправляются байты без | и пробелов " + data_check);
                 }
@@ -954,10 +954,10 @@ namespace mock_up
 
             allow = 0;
             if (Show_Out == 1) { 
-                data_check = Convert.ToByte(data[0]).ToString() + " | ";
+                data_check = data[0].ToString() + " | ";
                 for (byte i = 1; i <= 31; i++)
                 {
-                    data_check = data_check + Convert.ToByte(data[i]).ToString() + " | ";
+                    data_check = data_check + data[i].ToString() + " | ";
                 }
                 MessageBox.Show("В ком порт отправляются байты без | и пробелов " + data_check);
             }
@@ -978,7 +978,7 @@ namespace mock_up
         {
             for (int i = data.Length - 1, j = 0; j <= i - 1; j++)  //суммирование всех предшествующих байтов
             {
-                Control_Summ = Control_Summ + Convert.ToInt32(data[j]);
+                Control_Summ = Control_Summ + data[j];
                 Control_Summ = Control_Summ & 255;
             }
             data[31] = Convert.ToByte(Control_Summ);
@@ -987,7 +987,7 @@ namespace mock_up
 
         private void get_adress(int index)  //получения адреса переключателя по вычислениям
         {
-            value_byte = Convert.ToDouble(index) / 8.0;
+            value_byte = index / 8.0;
             value_bite = (value_byte - (index / 8));       //остаток от деления
             for (int j = 0; j < 8; j++)
             {
@@ -1110,7 +1110,6 @@ namespace mock_up
                 column_param[i, 5] = temp.Substring(temp.IndexOf("OnG=") + 4, temp.IndexOf("OnB=") - (temp.IndexOf("OnG=") + 4) - 1);
                 column_param[i, 6] = temp.Substring(temp.IndexOf("OnB=") + 4, temp.IndexOf("State=") - (temp.IndexOf("OnB=") + 4) - 1);
                 column_param[i, 7] = temp.Substring(temp.IndexOf("State=") + 6, 1);
-                transit = temp.Substring(7, temp.IndexOf("Text=") - 8);
             }
             for (int i = 0; i <= 39; i++)  //создание массива текста из файла
             {

@@ -248,9 +248,6 @@ namespace mock_up
                 element_param[i, 5] = line.Substring(line.IndexOf("OnG=") + 4, (line.IndexOf("OnB=")) - (line.IndexOf("OnG=") + 4) - 1);
                 element_param[i, 6] = line.Substring(line.IndexOf("OnB=") + 4, (line.IndexOf("State=")) - (line.IndexOf("OnB=") + 4) - 1);
                 element_param[i, 7] = line.Substring(line.IndexOf("State=") + 6, 1);
-
-                string number;
-                number = line.Substring(7, line.IndexOf("Text=") - 8);
             }
 
             tag_element = Convert.ToInt32(Example.Tag);
@@ -285,16 +282,13 @@ namespace mock_up
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Color colorTextBox;
             ColorDialog ud = new ColorDialog();
 
-            DialogResult result = ud.ShowDialog();
-            if (result == DialogResult.OK)
+            if (ud.ShowDialog() == DialogResult.OK)
             {
-                colorTextBox = ud.Color;
-                OnR.Text = Convert.ToString(colorTextBox.R); //вибірка кольору у стрингу
-                OnG.Text = Convert.ToString(colorTextBox.G);
-                OnB.Text = Convert.ToString(colorTextBox.B);
+                OnR.Text = Convert.ToString(ud.Color.R); //вибірка кольору у стрингу
+                OnG.Text = Convert.ToString(ud.Color.G);
+                OnB.Text = Convert.ToString(ud.Color.B);
                 Example.BackColor = Color.FromArgb(Convert.ToInt32(OnR.Text), Convert.ToInt32(OnG.Text), Convert.ToInt32(OnB.Text));
                 Example.Text = btn_text.Text + " Увімкн.";
             }
@@ -302,16 +296,13 @@ namespace mock_up
 
         private void button2_Click(object sender, EventArgs e)
         {
-            Color colorTextBox;
             ColorDialog ud = new ColorDialog();
 
-            DialogResult result = ud.ShowDialog();
-            if (result == DialogResult.OK)
+            if (ud.ShowDialog() == DialogResult.OK)
             {
-                colorTextBox = ud.Color;
-                OffR.Text = Convert.ToString(colorTextBox.R); //вибірка кольору у стрингу
-                OffG.Text = Convert.ToString(colorTextBox.G);
-                OffB.Text = Convert.ToString(colorTextBox.B);
+                OffR.Text = Convert.ToString(ud.Color.R); //вибірка кольору у стрингу
+                OffG.Text = Convert.ToString(ud.Color.G);
+                OffB.Text = Convert.ToString(ud.Color.B);
                 Example.BackColor = Color.FromArgb(Convert.ToInt32(OffR.Text), Convert.ToInt32(OffG.Text), Convert.ToInt32(OffB.Text));
                 Example.Text = btn_text.Text + " вимкн.";
             }
