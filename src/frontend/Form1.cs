@@ -681,11 +681,11 @@ namespace mock_up
             }
             else
             {
-                int help_1 = serialPort1.ReadByte();
-                int help_2 = serialPort1.ReadByte();
+                int answer_addr = serialPort1.ReadByte();
+                int answer_code = serialPort1.ReadByte();
                 BeginInvoke((MethodInvoker)delegate //таймери та кадр змінюються лише в потоці вікна
                 {
-                    if (help_1 == mock_up_addr && help_2 == 0x4F)
+                    if (answer_addr == mock_up_addr && answer_code == 0x4F)
                     {
                         timer1.Stop();
                         timer1.Enabled = false;
@@ -696,7 +696,7 @@ namespace mock_up
                         allow = 1; //0x4F - от контроллера подтверждение информации
                                 
                     }
-                    else if (help_1 == mock_up_addr && help_2 == 0x52)
+                    else if (answer_addr == mock_up_addr && answer_code == 0x52)
                     {
                         timer1.Stop();
                         timer1.Enabled = false;

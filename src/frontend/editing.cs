@@ -282,13 +282,13 @@ namespace mock_up
 
         private void button1_Click(object sender, EventArgs e)
         {
-            ColorDialog ud = new ColorDialog();
+            ColorDialog dialog = new ColorDialog();
 
-            if (ud.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                OnR.Text = Convert.ToString(ud.Color.R); //вибірка кольору у стрингу
-                OnG.Text = Convert.ToString(ud.Color.G);
-                OnB.Text = Convert.ToString(ud.Color.B);
+                OnR.Text = Convert.ToString(dialog.Color.R); //вибірка кольору у стрингу
+                OnG.Text = Convert.ToString(dialog.Color.G);
+                OnB.Text = Convert.ToString(dialog.Color.B);
                 Example.BackColor = Color.FromArgb(Convert.ToInt32(OnR.Text), Convert.ToInt32(OnG.Text), Convert.ToInt32(OnB.Text));
                 Example.Text = btn_text.Text + " Увімкн.";
             }
@@ -296,13 +296,13 @@ namespace mock_up
 
         private void button2_Click(object sender, EventArgs e)
         {
-            ColorDialog ud = new ColorDialog();
+            ColorDialog dialog = new ColorDialog();
 
-            if (ud.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                OffR.Text = Convert.ToString(ud.Color.R); //вибірка кольору у стрингу
-                OffG.Text = Convert.ToString(ud.Color.G);
-                OffB.Text = Convert.ToString(ud.Color.B);
+                OffR.Text = Convert.ToString(dialog.Color.R); //вибірка кольору у стрингу
+                OffG.Text = Convert.ToString(dialog.Color.G);
+                OffB.Text = Convert.ToString(dialog.Color.B);
                 Example.BackColor = Color.FromArgb(Convert.ToInt32(OffR.Text), Convert.ToInt32(OffG.Text), Convert.ToInt32(OffB.Text));
                 Example.Text = btn_text.Text + " вимкн.";
             }
